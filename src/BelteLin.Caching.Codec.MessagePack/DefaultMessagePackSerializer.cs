@@ -12,12 +12,12 @@ public class DefaultMessagePackSerializer : ICachingSerializer
 
     public T Deserialize<T>(byte[] bytes)
     {
-        return global::MessagePack.MessagePackSerializer.Deserialize<T>(bytes.AsMemory());
+        return global::MessagePack.MessagePackSerializer.Deserialize<T>(bytes);
     }
 
     public object Deserialize(byte[] bytes, Type type)
     {
-        return global::MessagePack.MessagePackSerializer.Deserialize(type, bytes.AsMemory());
+        return global::MessagePack.MessagePackSerializer.Deserialize(type, bytes);
     }
 
     public byte[] Serialize<T>(T? value)
